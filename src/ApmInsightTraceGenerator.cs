@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text.Json;
 namespace Evsavo.Agent 
 {
 	internal class ApmInsightTraceGenerator
@@ -20,7 +23,7 @@ namespace Evsavo.Agent
 			{
 				if(jsonObj is string)
 				{
-					return string.Format("{1}{0}{1}", jsonObj.ToString().Trim(new char[]{'"'}), "\"");
+					return string.Format("{1}{0}{1}", JsonEncodedText.Encode(jsonObj.ToString().Trim(new char[]{'"'})), "\"");
 				}
 				else if(jsonObj is IDictionary<string,object>)
 				{
@@ -29,7 +32,7 @@ namespace Evsavo.Agent
 					IDictionary<string,object> tempDic = jsonObj as IDictionary<string,object>;
 					foreach(string key in tempDic.Keys)
 					{
-						tempStr += string.Format("{0}:{1},", ToJson(key), ToJson(tempDic[key]));
+						tempStr += string.Format("{0}:{1},", ToJson(key), ToJson(tempDic[key]) ?? "null");
 					}
 					if(!string.IsNullOrEmpty(tempStr))
 					{
@@ -42,12 +45,12 @@ namespace Evsavo.Agent
 					return tempStr;
 
 				}
-				else if(jsonObj is IEnumerable<object>)
+				else if(jsonObj is IEnumerable)
 				{
 					string tempStr = String.Empty;
-					foreach(object val in jsonObj as IEnumerable<object>)
+					foreach(object val in jsonObj as IEnumerable)
 					{
-						tempStr += string.Format("{0},",ToJson(val));
+						tempStr += string.Format("{0},",ToJson(val) ?? "null");
 					}
 					if(!string.IsNullOrEmpty(tempStr))
 					{
@@ -64,9 +67,13 @@ namespace Evsavo.Agent
 				{
 					return string.Format("\"{0}\"", jsonObj.ToString().ToUpper());
 				}
+				else if(jsonObj is Enum || Convert.GetTypeCode(jsonObj) < TypeCode.SByte || Convert.GetTypeCode(jsonObj) > TypeCode.Decimal)
+				{
+					return ToJson(Convert.ToString(jsonObj, CultureInfo.InvariantCulture));
+				}
 				else
 				{
-					return jsonObj.ToString();
+					return Convert.ToString(jsonObj, CultureInfo.InvariantCulture);
 				}
 			}
 			catch(Exception)

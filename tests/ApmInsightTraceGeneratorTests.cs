@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 namespace Evsavo.Agent
@@ -9,8 +10,9 @@ namespace Evsavo.Agent
 		[Fact]
 		public void GetStartTraceWritesOneObject()
 		{
-			Dictionary<string, object> trace = new Dictionary<string, object> { { "agent", "dotnet" }, { "pid", 42 }, { "enabled", true }, { "host", new Dictionary<string, object> { { "os", "linux" } } } };
-			Assert.Equal("{\"agent\":\"dotnet\",\"pid\":42,\"enabled\":\"TRUE\",\"host\":{\"os\":\"linux\"}}", ApmInsightTraceGenerator.GetStartTrace(trace));
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			Dictionary<string, object> trace = new Dictionary<string, object> { { "agent", "dotnet" }, { "pid", 42 }, { "enabled", true }, { "host", new Dictionary<string, object> { { "os", "linux" } } }, { "msg", "a\"\n" }, { "proxy", null }, { "load", new double?[] { 1.5, null } }, { "at", new DateTime(2026, 12, 11) } };
+			Assert.Equal("{\"agent\":\"dotnet\",\"pid\":42,\"enabled\":\"TRUE\",\"host\":{\"os\":\"linux\"},\"msg\":\"a\\u0022\\n\",\"proxy\":null,\"load\":[1.5,null],\"at\":\"12/11/2026 00:00:00\"}", ApmInsightTraceGenerator.GetStartTrace(trace));
 		}
 
 		[Fact]
