@@ -23,7 +23,7 @@ namespace Evsavo.Agent
 			{
 				if(jsonObj is string)
 				{
-					return string.Format("{1}{0}{1}", JsonEncodedText.Encode(jsonObj.ToString().Trim(new char[]{'"'})), "\"");
+					return string.Format("\"{0}\"", JsonEncodedText.Encode(jsonObj.ToString().Trim(new char[]{'"'})));
 				}
 				else if(jsonObj is IDictionary<string,object>)
 				{
