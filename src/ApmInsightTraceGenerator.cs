@@ -67,7 +67,7 @@ namespace Evsavo.Agent
 				{
 					return string.Format("\"{0}\"", jsonObj.ToString().ToUpper());
 				}
-				else if(jsonObj is Enum || Convert.GetTypeCode(jsonObj) < TypeCode.SByte || Convert.GetTypeCode(jsonObj) > TypeCode.Decimal)
+				else if(jsonObj is Enum || Convert.GetTypeCode(jsonObj) is < TypeCode.SByte or > TypeCode.Decimal)
 				{
 					return ToJson(Convert.ToString(jsonObj, CultureInfo.InvariantCulture));
 				}
